@@ -1,0 +1,713 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Static game state plus persistent player progress, stored through KTPlayerPrefs under fixed
+/// keys.
+/// </summary>
+public static class Controller
+{
+	public static bool isProVersion;
+
+	public static bool canPlayStartingAd;
+
+	public static int adventureNumber;
+
+	public static bool shouldSwitchToUpgrades;
+
+	private static bool isInitialized;
+
+	private static Constants.GameType gameType;
+
+	private static Constants.EnemyType battleType;
+
+	private static string strengthKey = "Sqwedas";
+
+	private static string speedKey = "Spdddasdsadas";
+
+	private static string staminaKey = "St;sadlwpadoasp";
+
+	private static string firstRunKey = "Frjasdksajdaskjkj";
+
+	private static string killsKey = "Kkalsdklasdkasl";
+
+	private static string currencyKey = "Mlksdlasksalklk";
+
+	private static string totalCurrencyKey = "Tkasldasjdasj";
+
+	private static string strengthUpgradePrice = "Spdasl;dsalksadkl";
+
+	private static string speedUpgradePrice = "St;dsalksadkl";
+
+	private static string staminaUpgradePrice = "Sm;dsalksadkl";
+
+	private static string rainKey = "Rkawldsak";
+
+	private static string playerAttackKey = "PAalsdkasldjsa";
+
+	private static string dayTimeKey = "dKTlwadjkasjaskjd";
+
+	private static string levelKey = "Llaskdladaslj";
+
+	private static string combinationKey = "CKsakdlaslx;;;;";
+
+	private static string gamePlayCountKey = "GPKaldlwl;llk";
+
+	private static string rewardVideoKey = "RVKlasdpqwell;;l;l";
+
+	private static string beginSoundKey = "BSKSaldksl";
+
+	private static string hitSoundKey = "HSLdkas[pqe";
+
+	private static string killSoundKey = "KSLKDasldkas";
+
+	private static string restartCountKey = "RCKlksdlaskdlaskdlask";
+
+	private static string gameOverCountKey = "GCKasdlksdlaskdlaskdlask";
+
+	/// <summary>
+	/// Upgrade stats begin at the starting values and rise by the increase values; prices begin at
+	/// 100 and double with each purchase.
+	/// </summary>
+	public static int battleEnemyCount = 3;
+
+	public static int maxAdventures = 12;
+
+	private static int strengthIncreaseValue = 6;
+
+	private static int speedIncreaseValue = 2;
+
+	private static int staminaIncreaseValue = 120;
+
+	private static int strengthStartingValue = 20;
+
+	private static int speedStartingValue = 30;
+
+	private static int staminaStartingValue = 120;
+
+	private static int upgradesStartingPrice = 100;
+
+	/// <summary>
+	/// Returns the stored index, then advances it so sounds rotate 0, 1, 2, 0 across calls.
+	/// </summary>
+	public static int GetBeginSoundValue()
+	{
+		int value = Controller.GetValue(Controller.beginSoundKey);
+		Controller.UpdateBeginSoundValue();
+		return value;
+	}
+
+	private static void UpdateBeginSoundValue()
+	{
+		int num = Controller.GetValue(Controller.beginSoundKey);
+		num++;
+		if (num > 2)
+		{
+			num = 0;
+		}
+		Controller.SetValue(Controller.beginSoundKey, num);
+	}
+
+	public static int GetHitSoundValue()
+	{
+		int value = Controller.GetValue(Controller.hitSoundKey);
+		Controller.UpdateHitSoundValue();
+		return value;
+	}
+
+	private static void UpdateHitSoundValue()
+	{
+		int num = Controller.GetValue(Controller.hitSoundKey);
+		num++;
+		if (num > 2)
+		{
+			num = 0;
+		}
+		Controller.SetValue(Controller.hitSoundKey, num);
+	}
+
+	public static int GetKillSoundValue()
+	{
+		int value = Controller.GetValue(Controller.killSoundKey);
+		Controller.UpdateKillSoundValue();
+		return value;
+	}
+
+	private static void UpdateKillSoundValue()
+	{
+		int num = Controller.GetValue(Controller.killSoundKey);
+		num++;
+		if (num > 2)
+		{
+			num = 0;
+		}
+		Controller.SetValue(Controller.killSoundKey, num);
+	}
+
+	public static int GetRestartCount()
+	{
+		return Controller.GetValue(Controller.restartCountKey);
+	}
+
+	public static int UpdateRestartCount()
+	{
+		int num = Controller.GetRestartCount() + 1;
+		Controller.SetValue(Controller.restartCountKey, num);
+		return num;
+	}
+
+	public static int GetGameOverCount()
+	{
+		return Controller.GetValue(Controller.gameOverCountKey);
+	}
+
+	public static int UpdateGameOverCount()
+	{
+		int num = Controller.GetGameOverCount() + 1;
+		Controller.SetValue(Controller.gameOverCountKey, num);
+		return num;
+	}
+
+	public static int GetGamePlayCount()
+	{
+		return Controller.GetValue(Controller.gamePlayCountKey);
+	}
+
+	public static void UpdateGamePlayCount()
+	{
+		Controller.SetValue(Controller.gamePlayCountKey, Controller.GetGamePlayCount() + 1);
+	}
+
+	/// <summary>
+	/// Toggles the stored value between 0 and 1.
+	/// </summary>
+	public static void UpdateCombinationValue()
+	{
+		int combinationValue = Controller.GetCombinationValue();
+		int i = combinationValue + 1;
+		if (i > 1)
+		{
+			i = 0;
+		}
+		Controller.SetValue(Controller.combinationKey, i);
+	}
+
+	public static int GetCombinationValue()
+	{
+		return Controller.GetValue(Controller.combinationKey);
+	}
+
+	public static void SetGameType(Constants.GameType type)
+	{
+		Controller.gameType = type;
+	}
+
+	public static Constants.GameType GetGameType()
+	{
+		return Controller.gameType;
+	}
+
+	public static void SetBattleType(Constants.EnemyType type)
+	{
+		Controller.battleType = type;
+	}
+
+	public static Constants.EnemyType GetBattleType()
+	{
+		return Controller.battleType;
+	}
+
+	public static int GetDayTimeValue()
+	{
+		return Controller.GetValue(Controller.dayTimeKey);
+	}
+
+	/// <summary>
+	/// Cycles the stored value through 0 to 3.
+	/// </summary>
+	public static void SetDayTimeValue()
+	{
+		int num = Controller.GetDayTimeValue();
+		int i = num + 1;
+		if (i > 3)
+		{
+			i = 0;
+		}
+		Controller.SetValue(Controller.dayTimeKey, i);
+	}
+
+	public static int GetPlayerAttackType()
+	{
+		return Controller.GetValue(Controller.playerAttackKey);
+	}
+
+	/// <summary>
+	/// Flips the stored value between 0 and 1.
+	/// </summary>
+	public static void SetPlayerAttackType()
+	{
+		int num = 0;
+		if (Controller.GetValue(Controller.playerAttackKey) == 0)
+		{
+			num = 1;
+		}
+		Controller.SetValue(Controller.playerAttackKey, num);
+	}
+
+	public static int GetRainCount()
+	{
+		return Controller.GetValue(Controller.rainKey);
+	}
+
+	public static void SetRainCount()
+	{
+		Controller.SetValue(Controller.rainKey, Controller.GetValue(Controller.rainKey) + 1);
+	}
+
+	public static int GetRewardVideoValue()
+	{
+		return Controller.GetValue(Controller.rewardVideoKey);
+	}
+
+	/// <summary>
+	/// Reward steps 0, 100, 200, 400, 600, 800, 1000, then stays fixed once it reaches 1000 or
+	/// more.
+	/// </summary>
+	public static void UpdateRewardVideoValue()
+	{
+		int num = Controller.GetRewardVideoValue();
+		if (num == 0)
+		{
+			num = 100;
+		}
+		else if (num == 100)
+		{
+			num = 200;
+		}
+		else if (num < 1000)
+		{
+			num += 200;
+		}
+		Controller.SetValue(Controller.rewardVideoKey, num);
+	}
+
+	public static int GetStrengthUpgradePrice()
+	{
+		return Controller.GetValue(Controller.strengthUpgradePrice);
+	}
+
+	public static int GetSpeedUpgradePrice()
+	{
+		return Controller.GetValue(Controller.speedUpgradePrice);
+	}
+
+	public static int GetStaminaUpgradePrice()
+	{
+		return Controller.GetValue(Controller.staminaUpgradePrice);
+	}
+
+	public static int GetStrengthPoints()
+	{
+		return Controller.GetPoints(Controller.GetStrength(), Controller.strengthIncreaseValue, Controller.strengthStartingValue);
+	}
+
+	public static int GetSpeedPoints()
+	{
+		return Controller.GetPoints(Controller.GetSpeed(), Controller.speedIncreaseValue, Controller.speedStartingValue);
+	}
+
+	public static int GetStaminaPoints()
+	{
+		return Controller.GetPoints(Controller.GetStamina(), Controller.staminaIncreaseValue, Controller.staminaStartingValue);
+	}
+
+	public static void UpdateStrength()
+	{
+		Controller.SetStrength(Controller.strengthIncreaseValue + Controller.GetStrength());
+		Controller.UpdateStrengthUpgradePrice();
+	}
+
+	public static void UpdateSpeed()
+	{
+		Controller.SetSpeed(Controller.speedIncreaseValue + Controller.GetSpeed());
+		Controller.UpdateSpeedUpgradePrice();
+	}
+
+	public static void UpdateStamina()
+	{
+		Controller.SetStamina(Controller.staminaIncreaseValue + Controller.GetStamina());
+		Controller.UpdateStaminaUpgradePrice();
+	}
+
+	/// <summary>
+	/// Each enemy type has its own key built from the base key, its hash and the type; GetKills
+	/// must build the same string.
+	/// </summary>
+	public static void UpdateKills(int type, int units)
+	{
+		string key = string.Concat(new object[]
+		{
+			Controller.killsKey,
+			Controller.killsKey.GetHashCode(),
+			type,
+			type.GetHashCode()
+		});
+		Controller.SetValue(key, units + Controller.GetValue(key));
+	}
+
+	/// <summary>
+	/// Shares one key per level with UnlockAdventure: 0 means locked, -1 unlocked and not yet
+	/// starred, a positive value is stars.
+	/// </summary>
+	public static void SetAventureStars(int level, int stars)
+	{
+		string key = string.Concat(new object[]
+		{
+			Controller.levelKey,
+			Controller.levelKey.GetHashCode(),
+			level,
+			level.GetHashCode()
+		});
+		Controller.SetValue(key, stars);
+	}
+
+	public static void UnlockAdventure(int level)
+	{
+		// Skips levels that already hold stars so unlocking never overwrites them.
+		if (!Controller.IsAdventureUnlocked(level))
+		{
+			string key = string.Concat(new object[]
+			{
+				Controller.levelKey,
+				Controller.levelKey.GetHashCode(),
+				level,
+				level.GetHashCode()
+			});
+			Controller.SetValue(key, -1);
+		}
+	}
+
+	public static bool IsAdventureUnlocked(int level)
+	{
+		string key = string.Concat(new object[]
+		{
+			Controller.levelKey,
+			Controller.levelKey.GetHashCode(),
+			level,
+			level.GetHashCode()
+		});
+		int value = Controller.GetValue(key);
+		// Level 1 always counts as unlocked even with nothing stored.
+		return value != 0 || level == 1;
+	}
+
+	public static int GetLevelStars(int level)
+	{
+		string key = string.Concat(new object[]
+		{
+			Controller.levelKey,
+			Controller.levelKey.GetHashCode(),
+			level,
+			level.GetHashCode()
+		});
+		return Controller.GetValue(key);
+	}
+
+	public static void UpdateCurrency(int units)
+	{
+		Controller.SetValue(Controller.currencyKey, units + Controller.GetCurrency());
+		// Only gains add to the lifetime total; spending lowers the balance alone.
+		if (units > 0)
+		{
+			Controller.SetValue(Controller.totalCurrencyKey, units + Controller.GetTotalCurrency());
+		}
+	}
+
+	public static int GetTotalKills()
+	{
+		int num = 0;
+		// Covers enemy types 1 to 9, skipping kEnemyNone.
+		for (int i = 1; i <= 9; i++)
+		{
+			num += Controller.GetKills(i);
+		}
+		return num;
+	}
+
+	public static int GetCurrency()
+	{
+		return Controller.GetValue(Controller.currencyKey);
+	}
+
+	public static int GetTotalCurrency()
+	{
+		return Controller.GetValue(Controller.totalCurrencyKey);
+	}
+
+	public static int GetKills(int type)
+	{
+		string key = string.Concat(new object[]
+		{
+			Controller.killsKey,
+			Controller.killsKey.GetHashCode(),
+			type,
+			type.GetHashCode()
+		});
+		return Controller.GetValue(key);
+	}
+
+	/// <summary>
+	/// Writes a marker on the first call, so the result is true only once per install.
+	/// </summary>
+	private static bool IsFirstRun()
+	{
+		string @string = KTPlayerPrefs.GetString(Controller.firstRunKey);
+		if (@string == null || @string.Equals(string.Empty))
+		{
+			KTPlayerPrefs.SetString(Controller.firstRunKey, "asdlsdkasdsa");
+			return true;
+		}
+		return false;
+	}
+
+	private static void UpdateStrengthUpgradePrice()
+	{
+		Controller.DoubleAmount(Controller.strengthUpgradePrice, Controller.GetStrengthUpgradePrice());
+	}
+
+	private static void UpdateSpeedUpgradePrice()
+	{
+		Controller.DoubleAmount(Controller.speedUpgradePrice, Controller.GetSpeedUpgradePrice());
+	}
+
+	private static void UpdateStaminaUpgradePrice()
+	{
+		Controller.DoubleAmount(Controller.staminaUpgradePrice, Controller.GetStaminaUpgradePrice());
+	}
+
+	private static int GetPoints(int currentValue, int increaseValue, int startingValue)
+	{
+		// Level from the stat's growth, capped at 10. Strength 32: (32-20)/6+1 = 3.
+		int num = (currentValue - startingValue) / increaseValue + 1;
+		if (num > 10)
+		{
+			num = 10;
+		}
+		return num;
+	}
+
+	private static void DoubleAmount(string key, int val)
+	{
+		// A stored price of 0 means unset, so the first update sets the starting price of 100
+		// instead of doubling.
+		if (val == 0)
+		{
+			Controller.SetValue(key, Controller.upgradesStartingPrice);
+		}
+		else
+		{
+			Controller.SetValue(key, val * 2);
+		}
+	}
+
+	private static void SetStrength(int units)
+	{
+		Controller.SetValue(Controller.strengthKey, units);
+	}
+
+	private static void SetSpeed(int units)
+	{
+		Controller.SetValue(Controller.speedKey, units);
+	}
+
+	private static void SetStamina(int units)
+	{
+		Controller.SetValue(Controller.staminaKey, units);
+	}
+
+	private static void SetValue(string key, int val)
+	{
+		KTPlayerPrefs.SetInt(key, val);
+	}
+
+	private static int GetValue(string key)
+	{
+		return KTPlayerPrefs.GetInt(key);
+	}
+
+	/// <summary>
+	/// Runs once per process: starts ads, then seeds stats, prices and the reward value on the
+	/// first install only.
+	/// </summary>
+	public static void Init()
+	{
+		if (!Controller.isInitialized)
+		{
+			Controller.isInitialized = true;
+			AdManager.Init();
+			if (Controller.IsFirstRun())
+			{
+				Controller.UpdateRewardVideoValue();
+				Controller.SetStrength(Controller.strengthStartingValue);
+				Controller.SetSpeed(Controller.speedStartingValue);
+				Controller.SetStamina(Controller.staminaStartingValue);
+				// Prices are still 0 here, so each becomes 100.
+				Controller.UpdateSpeedUpgradePrice();
+				Controller.UpdateStrengthUpgradePrice();
+				Controller.UpdateStaminaUpgradePrice();
+			}
+		}
+	}
+
+	public static int GetGameTime()
+	{
+		// Stamina doubles as the round length.
+		return Controller.GetStamina();
+	}
+
+	public static int GetStrength()
+	{
+		return Controller.GetValue(Controller.strengthKey);
+	}
+
+	public static int GetSpeed()
+	{
+		return Controller.GetValue(Controller.speedKey);
+	}
+
+	public static int GetStamina()
+	{
+		return Controller.GetValue(Controller.staminaKey);
+	}
+
+	/// <summary>
+	/// Builds the data for the current adventureNumber; any number outside 1 to 12 gives empty text
+	/// and zero counts.
+	/// </summary>
+	public static Constants.AdventuresData GetAdventuresData()
+	{
+		string text = string.Empty;
+		string text2 = string.Empty;
+		string text3 = string.Empty;
+		int[] array = new int[1];
+		int num = 0;
+		int num2 = 0;
+		int num3 = 0;
+		Constants.EnemyType[] array2 = new Constants.EnemyType[1];
+		Constants.ExtraType kExtraNone = Constants.ExtraType.kExtraNone;
+		switch (Controller.adventureNumber)
+		{
+		case 1:
+			text = "Gazelle Hunter";
+			text2 = "Kill 1 Gazelle";
+			array[0] = 1;
+			num = 6;
+			num2 = 200;
+			array2[0] = Constants.EnemyType.kEnemyGazelle;
+			text3 = "Nice work hunter!";
+			break;
+		case 2:
+			text = "Zebra Hunt";
+			text2 = "Kill 2 Zebras";
+			array[0] = 2;
+			num = 6;
+			num2 = 400;
+			array2[0] = Constants.EnemyType.kEnemyZebra;
+			text3 = "Sharp Shooter!";
+			break;
+		case 3:
+			text = "Giraffe Hunter";
+			text2 = "Kill 2 Giraffes";
+			array[0] = 2;
+			num = 5;
+			num2 = 400;
+			array2[0] = Constants.EnemyType.kEnemyGiraffe;
+			text3 = "Nice shot Beavis!";
+			break;
+		case 4:
+			text = "Kill 2 Warthogs";
+			text2 = "Kill 2 Warthogs";
+			array[0] = 2;
+			num = 4;
+			num2 = 400;
+			array2[0] = Constants.EnemyType.kEnemyWarthog;
+			text3 = "Nice work hunter!";
+			break;
+		case 5:
+			text = "Hyena Hunt";
+			text2 = "Kill 2 Hyenas";
+			array[0] = 2;
+			num = 4;
+			num2 = 600;
+			array2[0] = Constants.EnemyType.kEnemyHyena;
+			text3 = "Nice work hunter!";
+			break;
+		case 6:
+			text = "Gazalle Sharpshooter";
+			text2 = "Kill 2 Gazelle";
+			array[0] = 2;
+			num = 6;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyGazelle;
+			text3 = "Successful Hunt!";
+			break;
+		case 7:
+			text = "Hippo Hunter";
+			text2 = "Kill 1 Hippo";
+			array[0] = 1;
+			num = 2;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyHippo;
+			text3 = "Successful Hunt!";
+			break;
+		case 8:
+			text = "Rhino Hunter";
+			text2 = "Kill 1 Rhino";
+			array[0] = 1;
+			num = 2;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyRhino;
+			text3 = "Well Done!";
+			break;
+		case 9:
+			text = "Elephant Takedown";
+			text2 = "Kill 1 Elephant";
+			array[0] = 1;
+			num = 2;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyElephant;
+			text3 = "Sharpshooter!";
+			break;
+		case 10:
+			text = "Hog Takedown";
+			text2 = "Kill 4 Warthogs";
+			array[0] = 4;
+			num = 6;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyWarthog;
+			text3 = "Hunter Gets it Done!";
+			break;
+		case 11:
+			text = "Dominance";
+			text2 = "Kill 2 Elephants";
+			array[0] = 2;
+			num = 4;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyElephant;
+			text3 = "You Almost Won!";
+			break;
+		case 12:
+			text = "Total Dominance";
+			text2 = "Kill 2 Lions";
+			array[0] = 2;
+			num = 4;
+			num2 = 800;
+			array2[0] = Constants.EnemyType.kEnemyLion;
+			text3 = "You Win The Game!";
+			break;
+		}
+		// The sixth setting in each case becomes TotalCount; num3 stays 0 and the extra is always
+		// kExtraNone.
+		return new Constants.AdventuresData(text, text2, array, num2, array2, kExtraNone, num3, num, text3);
+	}
+}
