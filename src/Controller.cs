@@ -9,7 +9,7 @@ public static class Controller
 {
 	public static bool isProVersion;
 
-	public static bool canPlayStartingAd;
+	public static bool canPlayStartingAd = true;
 
 	public static int adventureNumber;
 
