@@ -113,7 +113,7 @@ public class Program
 	public void Print()
 	{
 		Console.WriteLine("== " + Application.loadedLevelName + " ==");
-		if (Camera.main != null && Application.loadedLevelName == "Game")
+		if (Application.loadedLevelName == "Game")
 		{
 			Transform camera = Camera.main.transform;
 			Console.WriteLine("paused: " + (Time.timeScale == 0f ? "yes" : "no") + "; camera at " + camera.localPosition + " facing " + camera.localEulerAngles + ", SmoothFollow " + (Camera.main.GetComponent<SmoothFollow>().enabled ? "on" : "off"));
