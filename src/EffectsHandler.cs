@@ -18,12 +18,11 @@ public class EffectsHandler : MonoBehaviour
 	{
 		int rainCount = Controller.GetRainCount();
 		Controller.SetRainCount();
-		if (((rainCount % 5 == 0) ? 1 : 0) != 0 && rainCount > 1)
+		if (rainCount % 5 == 0 && rainCount > 1)
 		{
 			// Enables one random effect; Range with an int maximum excludes the top, so any index
 			// is valid.
-			GameObject gameObject = this.rainEffects[UnityEngine.Random.Range(0, this.rainEffects.Length)];
-			gameObject.SetActive(true);
+			this.rainEffects[UnityEngine.Random.Range(0, this.rainEffects.Length)].SetActive(true);
 		}
 	}
 }
