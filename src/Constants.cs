@@ -19,8 +19,7 @@ public static class Constants
 		private int[] killCount;
 
 		/// <summary>
-		/// Filled from the adventure's sixth setting in GetAdventuresData, not from a sum of
-		/// killCount.
+		/// Set for each adventure in GetAdventuresData, not from a sum of killCount.
 		/// </summary>
 		private int totalCount;
 

@@ -586,128 +586,128 @@ public static class Controller
 	/// </summary>
 	public static Constants.AdventuresData GetAdventuresData()
 	{
-		string text = string.Empty;
-		string text2 = string.Empty;
-		string text3 = string.Empty;
-		int[] array = new int[1];
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		Constants.EnemyType[] array2 = new Constants.EnemyType[1];
-		Constants.ExtraType kExtraNone = Constants.ExtraType.kExtraNone;
+		string heading = string.Empty;
+		string description = string.Empty;
+		string winMessage = string.Empty;
+		int[] killCount = new int[1];
+		int totalCount = 0;
+		int bonusValue = 0;
+		int extraCount = 0;
+		Constants.EnemyType[] targetType = new Constants.EnemyType[1];
+		Constants.ExtraType extraType = Constants.ExtraType.kExtraNone;
 		switch (Controller.adventureNumber)
 		{
 		case 1:
-			text = "Gazelle Hunter";
-			text2 = "Kill 1 Gazelle";
-			array[0] = 1;
-			num = 6;
-			num2 = 200;
-			array2[0] = Constants.EnemyType.kEnemyGazelle;
-			text3 = "Nice work hunter!";
+			heading = "Gazelle Hunter";
+			description = "Kill 1 Gazelle";
+			killCount[0] = 1;
+			totalCount = 6;
+			bonusValue = 200;
+			targetType[0] = Constants.EnemyType.kEnemyGazelle;
+			winMessage = "Nice work hunter!";
 			break;
 		case 2:
-			text = "Zebra Hunt";
-			text2 = "Kill 2 Zebras";
-			array[0] = 2;
-			num = 6;
-			num2 = 400;
-			array2[0] = Constants.EnemyType.kEnemyZebra;
-			text3 = "Sharp Shooter!";
+			heading = "Zebra Hunt";
+			description = "Kill 2 Zebras";
+			killCount[0] = 2;
+			totalCount = 6;
+			bonusValue = 400;
+			targetType[0] = Constants.EnemyType.kEnemyZebra;
+			winMessage = "Sharp Shooter!";
 			break;
 		case 3:
-			text = "Giraffe Hunter";
-			text2 = "Kill 2 Giraffes";
-			array[0] = 2;
-			num = 5;
-			num2 = 400;
-			array2[0] = Constants.EnemyType.kEnemyGiraffe;
-			text3 = "Nice shot Beavis!";
+			heading = "Giraffe Hunter";
+			description = "Kill 2 Giraffes";
+			killCount[0] = 2;
+			totalCount = 5;
+			bonusValue = 400;
+			targetType[0] = Constants.EnemyType.kEnemyGiraffe;
+			winMessage = "Nice shot Beavis!";
 			break;
 		case 4:
-			text = "Kill 2 Warthogs";
-			text2 = "Kill 2 Warthogs";
-			array[0] = 2;
-			num = 4;
-			num2 = 400;
-			array2[0] = Constants.EnemyType.kEnemyWarthog;
-			text3 = "Nice work hunter!";
+			heading = "Kill 2 Warthogs";
+			description = "Kill 2 Warthogs";
+			killCount[0] = 2;
+			totalCount = 4;
+			bonusValue = 400;
+			targetType[0] = Constants.EnemyType.kEnemyWarthog;
+			winMessage = "Nice work hunter!";
 			break;
 		case 5:
-			text = "Hyena Hunt";
-			text2 = "Kill 2 Hyenas";
-			array[0] = 2;
-			num = 4;
-			num2 = 600;
-			array2[0] = Constants.EnemyType.kEnemyHyena;
-			text3 = "Nice work hunter!";
+			heading = "Hyena Hunt";
+			description = "Kill 2 Hyenas";
+			killCount[0] = 2;
+			totalCount = 4;
+			bonusValue = 600;
+			targetType[0] = Constants.EnemyType.kEnemyHyena;
+			winMessage = "Nice work hunter!";
 			break;
 		case 6:
-			text = "Gazalle Sharpshooter";
-			text2 = "Kill 2 Gazelle";
-			array[0] = 2;
-			num = 6;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyGazelle;
-			text3 = "Successful Hunt!";
+			heading = "Gazalle Sharpshooter";
+			description = "Kill 2 Gazelle";
+			killCount[0] = 2;
+			totalCount = 6;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyGazelle;
+			winMessage = "Successful Hunt!";
 			break;
 		case 7:
-			text = "Hippo Hunter";
-			text2 = "Kill 1 Hippo";
-			array[0] = 1;
-			num = 2;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyHippo;
-			text3 = "Successful Hunt!";
+			heading = "Hippo Hunter";
+			description = "Kill 1 Hippo";
+			killCount[0] = 1;
+			totalCount = 2;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyHippo;
+			winMessage = "Successful Hunt!";
 			break;
 		case 8:
-			text = "Rhino Hunter";
-			text2 = "Kill 1 Rhino";
-			array[0] = 1;
-			num = 2;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyRhino;
-			text3 = "Well Done!";
+			heading = "Rhino Hunter";
+			description = "Kill 1 Rhino";
+			killCount[0] = 1;
+			totalCount = 2;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyRhino;
+			winMessage = "Well Done!";
 			break;
 		case 9:
-			text = "Elephant Takedown";
-			text2 = "Kill 1 Elephant";
-			array[0] = 1;
-			num = 2;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyElephant;
-			text3 = "Sharpshooter!";
+			heading = "Elephant Takedown";
+			description = "Kill 1 Elephant";
+			killCount[0] = 1;
+			totalCount = 2;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyElephant;
+			winMessage = "Sharpshooter!";
 			break;
 		case 10:
-			text = "Hog Takedown";
-			text2 = "Kill 4 Warthogs";
-			array[0] = 4;
-			num = 6;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyWarthog;
-			text3 = "Hunter Gets it Done!";
+			heading = "Hog Takedown";
+			description = "Kill 4 Warthogs";
+			killCount[0] = 4;
+			totalCount = 6;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyWarthog;
+			winMessage = "Hunter Gets it Done!";
 			break;
 		case 11:
-			text = "Dominance";
-			text2 = "Kill 2 Elephants";
-			array[0] = 2;
-			num = 4;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyElephant;
-			text3 = "You Almost Won!";
+			heading = "Dominance";
+			description = "Kill 2 Elephants";
+			killCount[0] = 2;
+			totalCount = 4;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyElephant;
+			winMessage = "You Almost Won!";
 			break;
 		case 12:
-			text = "Total Dominance";
-			text2 = "Kill 2 Lions";
-			array[0] = 2;
-			num = 4;
-			num2 = 800;
-			array2[0] = Constants.EnemyType.kEnemyLion;
-			text3 = "You Win The Game!";
+			heading = "Total Dominance";
+			description = "Kill 2 Lions";
+			killCount[0] = 2;
+			totalCount = 4;
+			bonusValue = 800;
+			targetType[0] = Constants.EnemyType.kEnemyLion;
+			winMessage = "You Win The Game!";
 			break;
 		}
-		// The sixth setting in each case becomes TotalCount; num3 stays 0 and the extra is always
-		// kExtraNone.
-		return new Constants.AdventuresData(text, text2, array, num2, array2, kExtraNone, num3, num, text3);
+		// totalCount is set for each adventure, not summed from killCount; extraCount stays 0 and the
+		// extra is always kExtraNone.
+		return new Constants.AdventuresData(heading, description, killCount, bonusValue, targetType, extraType, extraCount, totalCount, winMessage);
 	}
 }
