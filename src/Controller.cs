@@ -35,11 +35,11 @@ public static class Controller
 
 	private static string totalCurrencyKey = "Tkasldasjdasj";
 
-	private static string strengthUpgradePrice = "Spdasl;dsalksadkl";
+	private static string strengthUpgradePriceKey = "Spdasl;dsalksadkl";
 
-	private static string speedUpgradePrice = "St;dsalksadkl";
+	private static string speedUpgradePriceKey = "St;dsalksadkl";
 
-	private static string staminaUpgradePrice = "Sm;dsalksadkl";
+	private static string staminaUpgradePriceKey = "Sm;dsalksadkl";
 
 	private static string rainKey = "Rkawldsak";
 
@@ -293,17 +293,17 @@ public static class Controller
 
 	public static int GetStrengthUpgradePrice()
 	{
-		return Controller.GetValue(Controller.strengthUpgradePrice);
+		return Controller.GetValue(Controller.strengthUpgradePriceKey);
 	}
 
 	public static int GetSpeedUpgradePrice()
 	{
-		return Controller.GetValue(Controller.speedUpgradePrice);
+		return Controller.GetValue(Controller.speedUpgradePriceKey);
 	}
 
 	public static int GetStaminaUpgradePrice()
 	{
-		return Controller.GetValue(Controller.staminaUpgradePrice);
+		return Controller.GetValue(Controller.staminaUpgradePriceKey);
 	}
 
 	public static int GetStrengthPoints()
@@ -472,17 +472,17 @@ public static class Controller
 
 	private static void UpdateStrengthUpgradePrice()
 	{
-		Controller.DoubleAmount(Controller.strengthUpgradePrice, Controller.GetStrengthUpgradePrice());
+		Controller.DoubleAmount(Controller.strengthUpgradePriceKey, Controller.GetStrengthUpgradePrice());
 	}
 
 	private static void UpdateSpeedUpgradePrice()
 	{
-		Controller.DoubleAmount(Controller.speedUpgradePrice, Controller.GetSpeedUpgradePrice());
+		Controller.DoubleAmount(Controller.speedUpgradePriceKey, Controller.GetSpeedUpgradePrice());
 	}
 
 	private static void UpdateStaminaUpgradePrice()
 	{
-		Controller.DoubleAmount(Controller.staminaUpgradePrice, Controller.GetStaminaUpgradePrice());
+		Controller.DoubleAmount(Controller.staminaUpgradePriceKey, Controller.GetStaminaUpgradePrice());
 	}
 
 	private static int GetPoints(int currentValue, int increaseValue, int startingValue)
