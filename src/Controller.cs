@@ -183,13 +183,12 @@ public static class Controller
 	/// </summary>
 	public static void UpdateCombinationValue()
 	{
-		int combinationValue = Controller.GetCombinationValue();
-		int i = combinationValue + 1;
-		if (i > 1)
+		int combinationValue = Controller.GetCombinationValue() + 1;
+		if (combinationValue > 1)
 		{
-			i = 0;
+			combinationValue = 0;
 		}
-		Controller.SetValue(Controller.combinationKey, i);
+		Controller.SetValue(Controller.combinationKey, combinationValue);
 	}
 
 	public static int GetCombinationValue()
@@ -227,13 +226,12 @@ public static class Controller
 	/// </summary>
 	public static void SetDayTimeValue()
 	{
-		int num = Controller.GetDayTimeValue();
-		int i = num + 1;
-		if (i > 3)
+		int dayTimeValue = Controller.GetDayTimeValue() + 1;
+		if (dayTimeValue > 3)
 		{
-			i = 0;
+			dayTimeValue = 0;
 		}
-		Controller.SetValue(Controller.dayTimeKey, i);
+		Controller.SetValue(Controller.dayTimeKey, dayTimeValue);
 	}
 
 	public static int GetPlayerAttackType()
@@ -461,8 +459,8 @@ public static class Controller
 	/// </summary>
 	private static bool IsFirstRun()
 	{
-		string @string = KTPlayerPrefs.GetString(Controller.firstRunKey);
-		if (@string == null || @string.Equals(string.Empty))
+		string marker = KTPlayerPrefs.GetString(Controller.firstRunKey);
+		if (marker == null || marker.Equals(string.Empty))
 		{
 			KTPlayerPrefs.SetString(Controller.firstRunKey, "asdlsdkasdsa");
 			return true;
